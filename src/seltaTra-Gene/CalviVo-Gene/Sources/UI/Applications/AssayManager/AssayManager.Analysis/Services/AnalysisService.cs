@@ -1,5 +1,5 @@
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Ident.Analysis.Resources;
 using Ident.Infrastructure;
 using Ident.Infrastructure.Interfaces;
