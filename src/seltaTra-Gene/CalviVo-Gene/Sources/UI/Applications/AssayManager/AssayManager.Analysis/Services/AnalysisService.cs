@@ -58,7 +58,7 @@ namespace Ident.Analysis.Services
         {
             AssayProfile assayProfile = GetAssayProfile(assay);
             
-            Infrastructure.Interfaces.Plugins.IPluginAnalysisService analysisService = GetAnalysisService(assayProfile);
+            IPluginAnalysisService analysisService = GetAnalysisService(assayProfile);
 
             try
             {
@@ -79,7 +79,7 @@ namespace Ident.Analysis.Services
         /// <param name="assayProfile">The assay profile to be used for analysis.</param>
         public void Analyze(Assay assay, Experiment experiment, AssayProfile assayProfile)
         {
-            Infrastructure.Interfaces.Plugins.IPluginAnalysisService analysisService = GetAnalysisService(assayProfile);
+            IPluginAnalysisService analysisService = GetAnalysisService(assayProfile);
 
             //Reset all Analysis results
             assay.AnalysisResult = null;
@@ -121,11 +121,11 @@ namespace Ident.Analysis.Services
             return assayProfile;
         }
 
-        private Infrastructure.Interfaces.Plugins.IPluginAnalysisService GetAnalysisService(AssayProfile assayProfile)
+        private IPluginAnalysisService GetAnalysisService(AssayProfile assayProfile)
         {
             try
             {
-                return _pluginManager.Resolve<Infrastructure.Interfaces.Plugins.IPluginAnalysisService>(assayProfile.PluginKey);
+                return _pluginManager.Resolve<IPluginAnalysisService>(assayProfile.PluginKey);
             }
             catch (QiagenException ex)
             {
